@@ -58,7 +58,8 @@ namespace RebalanceSmokeTest_Prod
             // The trade date is built with day as the month and listOfDate[3] as the day.
             DateTime tradeDate = new DateTime(Int32.Parse(listOfDate[4]), Int32.Parse(day), Int32.Parse(listOfDate[3]));
 
-            Equals(DateTime.Today, currentDate.Date);
+            if (!Equals(DateTime.Today, currentDate.Date))
+                throw new Exception("Check Date failed: the site's current date is " + currentDate.ToShortDateString() + ", not today.");
 
         }
         #endregion

@@ -39,4 +39,18 @@ public class SmokeTests
         Assert.Equal("Rebalance orders", page.Find.ByExpression<HtmlDiv>(page.Expressions.Div).TextContent);
         Assert.Equal(cancel, page.Find.ByExpression<HtmlInputSubmit>(page.Expressions.ContentPlaceHolderLbtnModalPopupCancelSubmit).BaseElement.Id);
     }
+
+    [Fact]
+    public void CheckDatePassesWhenTheSiteShowsToday()
+    {
+        Open("/Secure/Private/DashBoard.aspx", DateTime.Today).TradeDateCheck_CodedStep();
+    }
+
+    [Fact]
+    public void CheckDateFailsWhenTheSiteShowsAnEarlierDate()
+    {
+        var shown = DateTime.Today.AddDays(-1);
+        var step = Open("/Secure/Private/DashBoard.aspx", shown);
+        Assert.Contains(shown.ToShortDateString(), Assert.Throws<Exception>(step.TradeDateCheck_CodedStep).Message);
+    }
 }
