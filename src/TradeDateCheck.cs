@@ -47,16 +47,16 @@ namespace RebalanceSmokeTest_Prod
             // "03/14/202403/13/2024" splits into [03, 14, 202403, 13, 2024].
             List<String> listOfDate = currentTradeDate.Split('/').ToList();
 
-            String year, day;
+            String year, tradeMonth;
 
             // The third part joins the first date's four-digit year to the second date's leading
-            // field. In the example, year is "2024" and day is "03".
+            // field. In the example, year is "2024" and tradeMonth is "03".
             year = listOfDate[2].Substring(0, 4);
-            day = listOfDate[2].Substring(4);
+            tradeMonth = listOfDate[2].Substring(4);
 
             DateTime currentDate = new DateTime(Int32.Parse(year), Int32.Parse(listOfDate[0]), Int32.Parse(listOfDate[1]));
-            // The trade date is built with day as the month and listOfDate[3] as the day.
-            DateTime tradeDate = new DateTime(Int32.Parse(listOfDate[4]), Int32.Parse(day), Int32.Parse(listOfDate[3]));
+            // The trade date is built with tradeMonth as the month and listOfDate[3] as the day.
+            DateTime tradeDate = new DateTime(Int32.Parse(listOfDate[4]), Int32.Parse(tradeMonth), Int32.Parse(listOfDate[3]));
 
             if (!Equals(DateTime.Today, currentDate.Date))
                 throw new Exception("Check Date failed: the site's current date is " + currentDate.ToShortDateString() + ", not today.");
